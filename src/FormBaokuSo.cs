@@ -17,11 +17,11 @@ namespace WindowsApplication2
         private extern static bool InternetGetConnectedState(out int connectionDescription, int reservedValue);
 
         FormWriter parentForm = null;
-        IniFiles iniConfigFile = null;
+        internal IniFiles iniConfigFile = null;
         string strSearch;
         ArrayList m_arrFiles = new ArrayList();
 
-        string indexFilePath = "目录索引"; //目录索引
+        internal string indexFilePath = "目录索引"; //目录索引
         string levelPath;
         IniFiles levelFile; //用户级别
         int userLevel = 0;
@@ -519,7 +519,7 @@ namespace WindowsApplication2
 
             e.Cancel = true;
             replaceAnchorNum = 0;
-            string path = e.Url.ToString().Replace("about:", "");
+            string path = Uri.UnescapeDataString(e.Url.ToString()).Replace("about:", "");
 
             webBrowserResultShow.Refresh();
 
@@ -821,13 +821,13 @@ namespace WindowsApplication2
 
         private void 更新索引ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            toolStripButtonRebuldIndex.PerformClick();
         }
        
 
         private void 删除资料ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            toolStripButtonDelete.PerformClick();
         }
 
         private void toolStripButtonDelete_Click(object sender, EventArgs e)
@@ -861,7 +861,7 @@ namespace WindowsApplication2
         /// 创建每个书的文件列表
         /// </summary>
         /// <param name="path"></param>
-        private void WriteTxt(string path,ArrayList fileNames)
+        internal void WriteTxt(string path,ArrayList fileNames)
         {
             using (StreamWriter sw = new StreamWriter(path, false, Encoding.Default))
             {
@@ -877,7 +877,7 @@ namespace WindowsApplication2
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        private void GetAllFiles(string path,ArrayList tion)
+        internal void GetAllFiles(string path,ArrayList tion)
         {
             
             if (System.IO.Directory.Exists(path))
