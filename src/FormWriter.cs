@@ -18,6 +18,10 @@ namespace WindowsApplication2
         private int saveTime = 0;//定义第一次未保存，为0
         private IniFiles iniConfigFile;
         private FormWindowState fwsPrevious;
+        /// <summary>
+        /// 配置文件elverio.ini的路径，在程序的工作目录里
+        /// </summary>
+        public string iniConfigFilePath = System.IO.Path.Combine(Environment.CurrentDirectory, "elverio.ini");
 
         /// <summary>
         /// Win32 access flag for _lopen's second argument. OR it with OF_SHARE_DENY_NONE to open
@@ -238,6 +242,17 @@ namespace WindowsApplication2
 
         //虚拟桌面
         VirtualDeskTop.Utility.VirtualDeskTopHelper vdtHelper;
+
+        public FormWriter()
+        {
+            InitializeComponent();
+        }
+
+        private void 宝库搜索ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormBaokuSo f1 = new FormBaokuSo(this);
+            f1.Show();
+        }
 
         /// <summary>
         /// Dispose(false) comes from the finalizer, where other managed objects may already be
