@@ -149,6 +149,7 @@ namespace WindowsApplication2
 
                 string[] arr = getCheckedFolders();
                 counter = 0;
+                listView1.Items.Clear();
                 foreach (string folderName in arr)
                 {
                     if (folderName != null)
@@ -235,9 +236,10 @@ namespace WindowsApplication2
                     //更新进度条
                     toolStripProgressBarSearching.Value += 1;
 
+                    StreamReader sr = null;
                     try
                     {
-                        StreamReader sr = new StreamReader(filename, Encoding.Default);
+                        sr = new StreamReader(filename, Encoding.Default);
                         int counterMatchs = 0;
                         strResult = "";
                         counterOfKeyWord = 1;
@@ -285,6 +287,11 @@ namespace WindowsApplication2
                                 string temp = "";
                                     foreach (string searchKey in searchWord)
                                     {
+                                        if (searchKey.Trim() == "") //连续或末尾空格分出的空关键词
+                                        {
+                                            counterOfKeyWord--;
+                                            continue;
+                                        }
                                         int wordpos = strLine.IndexOf(searchKey.Trim()); //找关键词
 
                                         if (wordpos != -1)
@@ -336,6 +343,14 @@ namespace WindowsApplication2
                     {
                         strResults = strResults + "\r\n" + (string)filename + ":" + "SecurityException\r\n\r\n";
 
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)//文件不存在或无法读取
+                    {
+                        strResults = strResults + "\r\n" + (string)filename + ":" + ex.GetType().Name + "\r\n\r\n";
+                    }
+                    finally
+                    {
+                        if (sr != null) sr.Close();
                     }
                 }
                 this.Cursor = Cursors.Arrow;
@@ -746,6 +761,7 @@ namespace WindowsApplication2
 
                     foreach (string s in searchWord)
                     {
+                        if (s.Trim() == "") continue;
                         string encodedWord = System.Net.WebUtility.HtmlEncode(s.Trim());
                         strLine = strLine.Replace(encodedWord, "<span style='color:black;background-color:yellow;font-weight:bold;'>" + encodedWord + "</span><a name=tag></a>");
                     }
@@ -773,6 +789,7 @@ namespace WindowsApplication2
 
                     foreach (string s in searchWord)
                     {
+                        if (s.Trim() == "") continue;
                         strLine = strLine.Replace(s.Trim(), "<span style='color:black;background-color:yellow;font-weight:bold;'>" + s.Trim() + "</span><a name=tag></a>");
                     }
                     webBrowserResultShow.Document.Write("<style type='text/css'><!--body{background-color:#E9FAFF;  font-size: 20pt; line-height: 25pt;}--></style>" + "<a name='top'></a>");

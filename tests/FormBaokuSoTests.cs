@@ -162,6 +162,10 @@ namespace WindowsApplication2.Tests
             Assert.DoesNotContain(Encode(files[2]), results);
             Assert.Equal(files, Get<ListView>(so, "listView1").Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.Equal("OK", Get<ToolStripStatusLabel>(so, "toolStripStatusLabelSearching").Text);
+
+            File.Delete(files[0]);
+            Search(so, "甲乙");
+            Assert.Contains("(1)：<a href='" + FormBaokuSo.UrlEncode(files[1]) + "'>", Html(so, "webBrowserSearchResult"));
         }
 
         [Fact]
@@ -203,6 +207,18 @@ namespace WindowsApplication2.Tests
             Assert.StartsWith("只有 " + Highlight + "甲乙</span>", Html(so, "webBrowserResultShow"));
             Get<ToolStripButton>(so, "toolStripButtonNextPage").PerformClick();
             Assert.Contains(Encode("没有关键词"), Html(so, "webBrowserResultShow"));
+
+            // After a refused search for "甲乙 " the file list still opens, with 甲乙 highlighted.
+            Index("书一", new[] { files[1] });
+            Answering(() => Search(so, "甲乙 "));
+            list.Items[0].Selected = true;
+            Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.StartsWith("只有 " + Highlight + "甲乙</span>", Html(so, "webBrowserResultShow"));
+            Index("书一", new[] { files[0] });
+            Answering(() => Search(so, "甲乙 "));
+            list.Items[0].Selected = true;
+            Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Contains(Encode("第一行 ") + Highlight + Encode("甲乙") + "</span>", Html(so, "webBrowserResultShow"));
         }
 
         [Fact]
