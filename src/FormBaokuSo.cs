@@ -894,7 +894,7 @@ namespace WindowsApplication2
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        internal void GetAllFiles(string path,ArrayList tion)
+        internal void GetAllFiles(string path,ArrayList fileNames)
         {
             
             if (System.IO.Directory.Exists(path))
@@ -909,7 +909,7 @@ namespace WindowsApplication2
                     if (ext.ToLower() == ".txt" || ext.ToLower() == ".html" || ext.ToLower() == ".htm" || ext.ToLower() == ".doc")
                     {
                        
-                        tion.Add(Fi.FullName);
+                        fileNames.Add(Fi.FullName);
                     }
                     
                 }
@@ -917,7 +917,7 @@ namespace WindowsApplication2
                 for (int i = 0; i < arrInfo.Length; i++)
                 {
                     DirectoryInfo directory = arrInfo[i];
-                    this.GetAllFiles(directory.FullName,tion);
+                    this.GetAllFiles(directory.FullName,fileNames);
                 }
             }
             else
