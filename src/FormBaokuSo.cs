@@ -48,7 +48,6 @@ namespace WindowsApplication2
             levelPath = GetTempFolder() + "\\level.ini";
             if (File.Exists(levelPath))
             {
-                FileAttributes fileAttributes = File.GetAttributes(levelPath);
                 File.SetAttributes(levelPath, FileAttributes.Normal);
             }
             levelFile = new IniFiles(levelPath);
@@ -324,13 +323,13 @@ namespace WindowsApplication2
                         if (strResult.Length > 0 && counterOfKeyWord == 0)
                         {
                             counter++;
-                            strResults = strResults + "\r\n" + (string)filename + ":\r\n";
+                            strResults = strResults + "\r\n" + filename + ":\r\n";
 
                             strResults += strResult;
 
-                            string name =UrlEncode((string)filename);
+                            string name =UrlEncode(filename);
 
-                            webBrowserSearchResult.Document.Write("(" + counter + ")：" + "<a href='" + name + "'>" + System.Net.WebUtility.HtmlEncode((string)filename) + "</a>" + "(找到" + counterMatchs + "个)<br><br>");
+                            webBrowserSearchResult.Document.Write("(" + counter + ")：" + "<a href='" + name + "'>" + System.Net.WebUtility.HtmlEncode(filename) + "</a>" + "(找到" + counterMatchs + "个)<br><br>");
 
                             webBrowserSearchResult.Document.Write(strResult);
 
@@ -341,12 +340,12 @@ namespace WindowsApplication2
                     }
                     catch (System.Security.SecurityException ex)//没有足够权限
                     {
-                        strResults = strResults + "\r\n" + (string)filename + ":" + "SecurityException\r\n\r\n";
+                        strResults = strResults + "\r\n" + filename + ":" + "SecurityException\r\n\r\n";
 
                     }
                     catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)//文件不存在或无法读取
                     {
-                        strResults = strResults + "\r\n" + (string)filename + ":" + ex.GetType().Name + "\r\n\r\n";
+                        strResults = strResults + "\r\n" + filename + ":" + ex.GetType().Name + "\r\n\r\n";
                     }
                     finally
                     {
@@ -382,8 +381,7 @@ namespace WindowsApplication2
         protected void Search(string path)
         {
 
-            string strDir = path;
-            DirectoryInfo di = new DirectoryInfo(strDir);
+            DirectoryInfo di = new DirectoryInfo(path);
             if (!di.Exists)
             {
                 MessageBox.Show("目录不存在，请检查资料目录!", "错误提示");
@@ -426,13 +424,13 @@ namespace WindowsApplication2
                         if (lastResult.Length > 0)
                         {
                             counter++;
-                            strResults = strResults + "\r\n" + (string)filename + ":\r\n";
+                            strResults = strResults + "\r\n" + filename + ":\r\n";
 
                             strResults += lastResult;
 
-                            string name = UrlEncode((string)filename);
+                            string name = UrlEncode(filename);
 
-                            webBrowserSearchResult.Document.Write("(" + counter + ")：" + "<a href='" + name + "'>" + System.Net.WebUtility.HtmlEncode((string)filename) + "</a>" + "(找到" + counterMatchs + "个)<br><br>");
+                            webBrowserSearchResult.Document.Write("(" + counter + ")：" + "<a href='" + name + "'>" + System.Net.WebUtility.HtmlEncode(filename) + "</a>" + "(找到" + counterMatchs + "个)<br><br>");
 
                             webBrowserSearchResult.Document.Write(strResult);
 
@@ -443,7 +441,7 @@ namespace WindowsApplication2
                     }
                     catch (System.Security.SecurityException ex)//没有足够权限
                     {
-                        strResults = strResults + "\r\n" + (string)filename + ":" + "SecurityException\r\n\r\n";
+                        strResults = strResults + "\r\n" + filename + ":" + "SecurityException\r\n\r\n";
 
                     }
                 }
@@ -745,12 +743,10 @@ namespace WindowsApplication2
             }
             else
             {
-                string fPath = path;
-
-                string ext = fPath.Substring(fPath.LastIndexOf("."), fPath.Length - fPath.LastIndexOf("."));
+                string ext = path.Substring(path.LastIndexOf("."), path.Length - path.LastIndexOf("."));
                 if (ext.ToLower() == ".txt")
             {
-                StreamReader sr = new StreamReader(fPath, Encoding.Default);
+                StreamReader sr = new StreamReader(path, Encoding.Default);
                 string strLine = sr.ReadToEnd();
                 sr.Close();
                 if (strLine != "")
@@ -777,7 +773,7 @@ namespace WindowsApplication2
             }
             else
             {
-                StreamReader sr = new StreamReader(fPath, Encoding.Default);
+                StreamReader sr = new StreamReader(path, Encoding.Default);
                 string strLine = sr.ReadToEnd();
                 sr.Close();
                 if (strLine != "")
