@@ -1,4 +1,4 @@
-// FormWriter's field types that no job uses: each declared with nothing more than the build needs.
+// FormWriter's field types that nothing here uses: each declared with nothing more than the build needs.
 namespace AccessDb
 {
     // Only the type of FormWriter.mydb, so that the build finds it.
