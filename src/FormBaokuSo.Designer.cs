@@ -270,7 +270,7 @@ namespace WindowsApplication2
             this.toolStripButtonFindForm.Size = new System.Drawing.Size(89, 23);
             this.toolStripButtonFindForm.Text = "查找窗口";
             this.toolStripButtonFindForm.ToolTipText = "查找窗口CTRL+F";
-            this.toolStripButtonFindForm.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButtonFindForm.Click += new System.EventHandler(this.toolStripButtonFindForm_Click);
             // 
             // toolStripButtonJumpToAnchor
             // 

@@ -657,7 +657,7 @@ namespace WindowsApplication2
 
         #endregion
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButtonFindForm_Click(object sender, EventArgs e)
         {
             MessageBox.Show("请使用快捷键CTRL+F调出");
         }
